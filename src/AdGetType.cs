@@ -1,0 +1,5 @@
+public enum AdGetType
+{
+    Coins,
+    Tickets,
+}

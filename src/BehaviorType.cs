@@ -1,0 +1,4 @@
+public enum BehaviorType
+{
+    Simulator, Racing, SemiArcade, Drift, Fun, Custom
+}

@@ -1,0 +1,9 @@
+namespace ChartboostSDK
+{
+	public enum CBStatusBarBehavior
+	{
+		Ignore,
+		RespectButtons,
+		Respect
+	}	
+}

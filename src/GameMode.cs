@@ -1,0 +1,8 @@
+public enum GameMode
+{
+    Classics,
+    WeedOut,
+    LimitTime,
+    OneVsOne,
+    SprintTime
+}

@@ -1,0 +1,79 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Presenter for the main menu, shown at startup.
+/// </summary>
+public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter,MenuView>
+{
+
+	public MenuViewPresenter ()
+	{
+
+	}
+
+    void Start()
+    {
+
+        GameMgr.Instance.GameState = GameState.HOME;
+        ShowPanel();
+    }
+
+    public override void ShowPanel()
+    {
+
+
+        // menuBack is false on first launch, so the garage opens right away; once the garage has
+        // been shown, the menu itself appears on the way back.
+        if (!GameMgr.Instance.menuBack)
+        {
+            
+            ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+        }
+        else
+        {
+            base.ShowPanel();
+        }
+        // GameStart runs on every ShowPanel, including when the garage is shown in its place.
+        GameManager.GameStart();
+         
+    }
+
+
+    protected override void Execute(ViewEvent ve, object o)
+    {
+        switch (ve)
+        {
+
+            case ViewEvent.Exit:
+                GameManager.ExitGame();
+                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanel();
+                SoundManager.Instance.PlayAudio("click");
+                break;
+
+            case ViewEvent.MoreGame:
+
+                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanelAndMore();
+                SoundManager.Instance.PlayAudio("click");
+                break;
+
+            case ViewEvent.Next:
+
+                ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+                SoundManager.Instance.PlayAudio("menu_play");
+                break;
+
+            case ViewEvent.Game1:
+                GameManager.OpenDownload("com.example.game.one");
+                break;
+            case ViewEvent.Game2:
+                GameManager.OpenDownload("com.example.game.two");
+                break;
+
+        }
+
+    }
+
+
+
+}

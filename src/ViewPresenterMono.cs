@@ -1,0 +1,35 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Each T gets its own static Instance, set by the last Awake. T must be a component on this
+/// GameObject, or Instance is null.
+/// </summary>
+public class ViewPresenterMono<T, T2> : MonoBehaviour where T2 : ViewMono
+{
+    public static T Instance;
+    public T2 ViewComponent;
+
+    protected virtual void Awake()
+    {
+        ViewComponent = gameObject.GetComponent<T2>();
+        Instance = GetComponent<T>();
+        InitPanel();
+    }
+
+    protected virtual void Execute(ViewEvent ve, object o)
+    {}
+    protected virtual void InitPanel()
+    {
+        // An override of InitPanel that skips base leaves every view event unhandled.
+        ViewComponent.OnSendMessage += Execute;
+    }
+
+    public virtual void ShowPanel()
+    {
+        ViewComponent.ShowPanel();
+    }
+    public virtual void HidePanel()
+    {
+        ViewComponent.HidePanel();
+    }
+}

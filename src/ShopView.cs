@@ -1,0 +1,8 @@
+using UnityEngine.UI;
+
+public class ShopView : ViewMono
+{
+    public Text txtPlayerCoins;
+    public Text txtPlayerTickets;
+    public Text txtPlayerStars;
+}

@@ -542,13 +542,12 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
 
 
     /// <summary>
-    /// The ticket is taken before IsOK is checked, so a ticket is spent even when the bonus game
-    /// does not start.
+    /// IsOK is checked before the ticket is taken, so no ticket is spent while a bonus game runs.
     /// </summary>
     public void BonusStart()
     {
-        if (PlayerManager.Instance.GetTickets(1))
-            if (ViewComponent.bonus.IsOK)
+        if (ViewComponent.bonus.IsOK)
+            if (PlayerManager.Instance.GetTickets(1))
             {
                 ViewComponent.bonus.StartBonusGame();
                 UpdateTickets();
@@ -644,10 +643,9 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
             return true;
         if (newDay.Day > PlayerManager.Instance.player.Day)
         {
-            // deltaHour plus oldHour is always exactly 24, so the "> 24" branch never fires. A
-            // later day counts only if the current minute:second is past the stored one. Example:
-            // stored 10:30:00, now 11:05 the next day gives false.
-            int deltaHour = 24 - newDay.Hour;
+            // deltaHour, the hours left of the stored day, plus the current hour is over 24 once a
+            // full day has passed. Example: stored 10:30:00, now 11:05 the next day gives true.
+            int deltaHour = 24 - PlayerManager.Instance.player.Hour;
             int oldHour = newDay.Hour;
             if (deltaHour + oldHour > 24)
                 return true;

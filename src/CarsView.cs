@@ -51,7 +51,7 @@ public class CarsView : ViewMono
         CurrCarObj = car;
     }
 
-    /// <summary>next gives the direction of the switch.</summary>
+    /// <summary>next is the switch's direction, which only the missing animation uses.</summary>
     public GameObject ShowCar(int id, bool next)
     {
         ShowCar(id);

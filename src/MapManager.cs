@@ -13,15 +13,16 @@ public class MapManager
 
     MapManager()
     {
-        List<Map>[] groups = { Scene0, Scene1, Scene2, Scene3 };
         for (int id = 0; id < GameData.maps.Length; id++)
         {
             object[] row = GameData.maps[id];
             Map map = new Map { Id = id, sceneId = (int)row[1], gameMode = (GameMode)row[2], limitCar = (CarLevel)row[3], StarLocked = (int)row[4] };
             mapList.Add(map);
-            groups[(int)row[0]].Add(map);
+            Groups[(int)row[0]].Add(map);
         }
     }
+
+    List<Map>[] Groups { get { return new[] { Scene0, Scene1, Scene2, Scene3 }; } }
 
     public int Scene0Star { get { return Scene0.Sum(m => m.StarNum); } }
     public int Scene1Star { get { return Scene1.Sum(m => m.StarNum); } }
@@ -32,6 +33,6 @@ public class MapManager
     public int MapIndex(int id)
     {
         Map map = mapList[id];
-        return new[] { Scene0, Scene1, Scene2, Scene3 }.First(g => g.Contains(map)).IndexOf(map);
+        return Groups.First(g => g.Contains(map)).IndexOf(map);
     }
 }

@@ -643,9 +643,10 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
             return true;
         if (newDay.Day > PlayerManager.Instance.player.Day)
         {
-            // deltaHour, the hours left of the stored day, plus the current hour is over 24 once a
-            // full day has passed. Example: stored 10:30:00, now 11:05 the next day gives true.
-            int deltaHour = 24 - PlayerManager.Instance.player.Hour;
+            // deltaHour, the hours from the stored hour to the start of today, plus the current hour
+            // is over 24 once a full day has passed. Example: stored 10:30:00, now 11:05 the next
+            // day gives true, and so does 09:00 two days later.
+            int deltaHour = 24 * (newDay.Day - PlayerManager.Instance.player.Day) - PlayerManager.Instance.player.Hour;
             int oldHour = newDay.Hour;
             if (deltaHour + oldHour > 24)
                 return true;

@@ -50,10 +50,12 @@ public class RuleTests : SceneTest
     public void SignInOpensAgainAFullDayLaterAndNotAnHourLater()
     {
         DateTime now = DateTime.Now;
-        // In the first hour of a day no earlier hour of yesterday exists, and the fields are
-        // compared one by one, so there the stored times are moved to midnight.
-        SetSignTime(now.Hour > 0 ? now.AddHours(-25) : now.Date.AddDays(-2));
+        SetSignTime(now.AddHours(-25));
         Assert.True(CarsViewPresenter.Instance.CheckTime());
+        SetSignTime(now.AddDays(-2).AddHours(1));
+        Assert.True(CarsViewPresenter.Instance.CheckTime());
+        // In the first hour of a day the hour before may fall in the month before, and the fields
+        // are compared one by one, so there the stored time is now.
         SetSignTime(now.Hour > 0 ? now.AddHours(-1) : now);
         Assert.False(CarsViewPresenter.Instance.CheckTime());
     }

@@ -45,13 +45,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
         {
             case ViewEvent.Back:
                 HidePanel();
-                ViewPresenterMono<MenuViewPresenter, MenuView>.Instance.ShowPanel();
+                MenuViewPresenter.Instance.ShowPanel();
                 SoundManager.Instance.PlayAudio("click");
                 break;
             case ViewEvent.Next:
-                ViewPresenterMono<MapViewPresenter, MapView>.Instance.ShowSelectGameLevel();
+                MapViewPresenter.Instance.ShowSelectGameLevel();
                 SoundManager.Instance.PlayAudio("TapOK");
-                ViewPresenterMono<PopularizeViewPresenter, PopularizeView>.Instance.ShowPanel();
+                PopularizeViewPresenter.Instance.ShowPanel();
 
                 break;
 
@@ -80,7 +80,7 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 break;
 
             case ViewEvent.OpenShop:
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                ShopViewPresenter.Instance.ShowPanel();
                 break;
 
             case ViewEvent.ColorRest:
@@ -132,7 +132,7 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 GameManager.ShowAchievementsRequested(PlayerManager.Instance.Star);
                 break;
             case ViewEvent.Set:
-                 ViewPresenterMono<SetViewPresenter, SetView>.Instance.ShowSeting();
+                 SetViewPresenter.Instance.ShowSeting();
                 SoundManager.Instance.PlayAudio("click");
                 break;
             case ViewEvent.Game1:
@@ -246,8 +246,8 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
         {
             if (PlayerManager.Instance.player.Coins < CarManager.Instance.currentCar.price)
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Coins");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Coins");
+                ShopViewPresenter.Instance.ShowPanel();
                 return;
             }
             else
@@ -260,8 +260,8 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
         {
             if (PlayerManager.Instance.player.Tickets < CarManager.Instance.currentCar.price)
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Tickets");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Tickets");
+                ShopViewPresenter.Instance.ShowPanel();
                 return;
             }
             else
@@ -275,13 +275,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
         // before reaching this point.
         CarManager.Instance.currentCar.Locked=false;
         UpdateCurrLock(); 
-        ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Unlock Success");
+        TipViewPresenter.Instance.UpdateTipMessage("Unlock Success");
         SoundManager.Instance.PlayAudio("CarUnlock");
     }
     void ShowColorPanel()
     {
         if (CarManager.Instance.currentCar.Locked)
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Locked");
+            TipViewPresenter.Instance.UpdateTipMessage("Locked");
         else
             ViewComponent.OnBtnShowColor();
     }
@@ -319,14 +319,14 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
     {
         if (CarManager.Instance.currentCar.Locked)
         {
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Locked");
+            TipViewPresenter.Instance.UpdateTipMessage("Locked");
             return;
         }
         // The cap is checked before the price lookup, so level 4 never indexes past the cost row.
         if (CarManager.Instance.currentCar.SpeedLevel == 4)
         {
 
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Highest Level");
+            TipViewPresenter.Instance.UpdateTipMessage("Highest Level");
             return;
         }
         // GetCoins and GetTickets are used as check-and-spend: on false the level stays the same
@@ -337,14 +337,14 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 CarManager.Instance.currentCar.SpeedLevel++;
                 ViewComponent.UpdateTextCarInfo( CarManager.Instance.currentCar);
                 ViewComponent.UpdatePlayerCoin(PlayerManager.Instance.player.Coins);
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Upgrade Success");
+                TipViewPresenter.Instance.UpdateTipMessage("Upgrade Success");
                 SoundManager.Instance.PlayAudio("UpSucced");
 
             }
             else
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Coins");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Coins");
+                ShopViewPresenter.Instance.ShowPanel();
 
             }
         else
@@ -353,13 +353,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 CarManager.Instance.currentCar.SpeedLevel++;
                 ViewComponent.UpdateTextCarInfo( CarManager.Instance.currentCar);
                 ViewComponent.UpdatePlayerTickets(PlayerManager.Instance.player.Tickets);
-                      ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Upgrade Success");
+                      TipViewPresenter.Instance.UpdateTipMessage("Upgrade Success");
                       SoundManager.Instance.PlayAudio("UpSucced");
             }
             else
             {
-                 ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Diamond");
-                 ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                 TipViewPresenter.Instance.UpdateTipMessage("NOT Diamond");
+                 ShopViewPresenter.Instance.ShowPanel();
             }
 
 
@@ -373,13 +373,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
 
         if (CarManager.Instance.currentCar.Locked)
         {
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Locked");
+            TipViewPresenter.Instance.UpdateTipMessage("Locked");
             return;
         }
         if (CarManager.Instance.currentCar.BrakeLevel == 4)
         {
 
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Highest Level");
+            TipViewPresenter.Instance.UpdateTipMessage("Highest Level");
             return;
         }
         if (CarManager.Instance.currentCar.CoinsOrDia)
@@ -388,13 +388,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 CarManager.Instance.currentCar.BrakeLevel++;
                 ViewComponent.UpdateTextCarInfo( CarManager.Instance.currentCar);
                 ViewComponent.UpdatePlayerCoin(PlayerManager.Instance.player.Coins);
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Upgrade Success");
+                TipViewPresenter.Instance.UpdateTipMessage("Upgrade Success");
                 SoundManager.Instance.PlayAudio("UpSucced");
             }
             else
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Coins");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Coins");
+                ShopViewPresenter.Instance.ShowPanel();
 
             }
         else
@@ -403,13 +403,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 CarManager.Instance.currentCar.BrakeLevel++;
                 ViewComponent.UpdateTextCarInfo( CarManager.Instance.currentCar);
                 ViewComponent.UpdatePlayerTickets(PlayerManager.Instance.player.Tickets);
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Upgrade Success");
+                TipViewPresenter.Instance.UpdateTipMessage("Upgrade Success");
                 SoundManager.Instance.PlayAudio("UpSucced");
             }
             else
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Diamond");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Diamond");
+                ShopViewPresenter.Instance.ShowPanel();
 
             }
 
@@ -422,13 +422,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
     {
         if (CarManager.Instance.currentCar.Locked)
         {
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Locked");
+            TipViewPresenter.Instance.UpdateTipMessage("Locked");
             return;
         }
         if (CarManager.Instance.currentCar.FuelLevel == 4)
         {
 
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Highest Level");
+            TipViewPresenter.Instance.UpdateTipMessage("Highest Level");
             return;
         }
         if (CarManager.Instance.currentCar.CoinsOrDia)
@@ -437,13 +437,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 CarManager.Instance.currentCar.FuelLevel++;
                 ViewComponent.UpdateTextCarInfo( CarManager.Instance.currentCar);
                 ViewComponent.UpdatePlayerCoin(PlayerManager.Instance.player.Coins);
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Upgrade Success");
+                TipViewPresenter.Instance.UpdateTipMessage("Upgrade Success");
                 SoundManager.Instance.PlayAudio("UpSucced");
             }
             else
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Coins");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Coins");
+                ShopViewPresenter.Instance.ShowPanel();
 
             }
         else
@@ -452,13 +452,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 CarManager.Instance.currentCar.FuelLevel++;
                 ViewComponent.UpdateTextCarInfo( CarManager.Instance.currentCar);
                 ViewComponent.UpdatePlayerTickets(PlayerManager.Instance.player.Tickets);
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Upgrade Success");
+                TipViewPresenter.Instance.UpdateTipMessage("Upgrade Success");
                 SoundManager.Instance.PlayAudio("UpSucced");
             }
             else
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Diamond");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Diamond");
+                ShopViewPresenter.Instance.ShowPanel();
 
             }
 
@@ -472,13 +472,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
     {
         if (CarManager.Instance.currentCar.Locked)
         {
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Locked");
+            TipViewPresenter.Instance.UpdateTipMessage("Locked");
             return;
         }
         if (CarManager.Instance.currentCar.AccLevel == 4)
         {
 
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Highest Level");
+            TipViewPresenter.Instance.UpdateTipMessage("Highest Level");
             return;
         }
         if (CarManager.Instance.currentCar.CoinsOrDia)
@@ -487,13 +487,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 CarManager.Instance.currentCar.AccLevel++;
                 ViewComponent.UpdateTextCarInfo( CarManager.Instance.currentCar);
                 ViewComponent.UpdatePlayerCoin(PlayerManager.Instance.player.Coins);
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Upgrade Success");
+                TipViewPresenter.Instance.UpdateTipMessage("Upgrade Success");
                 SoundManager.Instance.PlayAudio("UpSucced");
             }
             else
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Coins");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Coins");
+                ShopViewPresenter.Instance.ShowPanel();
 
             }
         else
@@ -502,13 +502,13 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 CarManager.Instance.currentCar.AccLevel++;
                 ViewComponent.UpdateTextCarInfo( CarManager.Instance.currentCar);
                 ViewComponent.UpdatePlayerTickets(PlayerManager.Instance.player.Tickets);
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Upgrade Success");
+                TipViewPresenter.Instance.UpdateTipMessage("Upgrade Success");
                 SoundManager.Instance.PlayAudio("UpSucced");
             }
             else
             {
-                ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Diamond");
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Diamond");
+                ShopViewPresenter.Instance.ShowPanel();
 
             }
 
@@ -527,15 +527,15 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
             PreviewLabs.PlayerPrefs.SetColor("STR_COLOR" + CarManager.Instance.currentCar.id, CarManager.Instance.currentColor);
             UpdateCoin();
             CarManager.Instance.currentCar.color = CarManager.Instance.currentColor;
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("Success");
+            TipViewPresenter.Instance.UpdateTipMessage("Success");
             
             ViewComponent.UpdateInfo(CarManager.Instance.currentCar);
             SoundManager.Instance.PlayAudio("Painting");
         }
         else
         {
-            ViewPresenterMono<TipViewPresenter, TipView>.Instance.UpdateTipMessage("NOT Enough Coins");
-            ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+            TipViewPresenter.Instance.UpdateTipMessage("NOT Enough Coins");
+            ShopViewPresenter.Instance.ShowPanel();
         }
 
     }

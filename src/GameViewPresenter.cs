@@ -25,7 +25,7 @@ public class GameViewPresenter : ViewPresenterMono<GameViewPresenter, GameView> 
             case ViewEvent.Pause:
 
                 HidePanel();
-                ViewPresenterMono<PauseViewPresenter, PauseView>.Instance.ShowPanel();
+                PauseViewPresenter.Instance.ShowPanel();
                 SoundManager.Instance.PlayAudio("click");
                 break;
 

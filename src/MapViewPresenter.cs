@@ -18,7 +18,7 @@ public class MapViewPresenter : ViewPresenterMono<MapViewPresenter,MapView>
     public override void ShowPanel()
     {
         //CarsView presenter隐藏
-        ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.HidePanel();
+        CarsViewPresenter.Instance.HidePanel();
 
         base.ShowPanel();
         UpdateCoinsTicketsStars();
@@ -59,7 +59,7 @@ public class MapViewPresenter : ViewPresenterMono<MapViewPresenter,MapView>
                 if ((bool)o)
                 {
                     HidePanel();
-                    ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+                    CarsViewPresenter.Instance.ShowPanel();
                 }
                 else
                 {
@@ -69,7 +69,7 @@ public class MapViewPresenter : ViewPresenterMono<MapViewPresenter,MapView>
                 break;
 
             case ViewEvent.OpenShop:
-                ViewPresenterMono<ShopViewPresenter, ShopView>.Instance.ShowPanel();
+                ShopViewPresenter.Instance.ShowPanel();
 
                 break;
              

@@ -28,7 +28,7 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter,MenuView>
         if (!GameMgr.Instance.menuBack)
         {
             
-            ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+            CarsViewPresenter.Instance.ShowPanel();
         }
         else
         {
@@ -47,19 +47,19 @@ public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter,MenuView>
 
             case ViewEvent.Exit:
                 GameManager.ExitGame();
-                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanel();
+                ShareViewPresenter.Instance.ShowPanel();
                 SoundManager.Instance.PlayAudio("click");
                 break;
 
             case ViewEvent.MoreGame:
 
-                ViewPresenterMono<ShareViewPresenter, ShareView>.Instance.ShowPanelAndMore();
+                ShareViewPresenter.Instance.ShowPanelAndMore();
                 SoundManager.Instance.PlayAudio("click");
                 break;
 
             case ViewEvent.Next:
 
-                ViewPresenterMono<CarsViewPresenter, CarsView>.Instance.ShowPanel();
+                CarsViewPresenter.Instance.ShowPanel();
                 SoundManager.Instance.PlayAudio("menu_play");
                 break;
 

@@ -107,8 +107,7 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
                 break;
 
             case ViewEvent.Upgrade:
-                int id = (int)o;
-                Upgrade(id);
+                Upgrade((int)o);
                 break;
 
             case ViewEvent.Bonus:
@@ -144,8 +143,7 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
             case ViewEvent.Sign:
                 // The payload is the sign-in slot index 0 to 6; any other value still bumps
                 // SignDay but grants nothing.
-                int day=(int)o;
-                GetSignAward(day);
+                GetSignAward((int)o);
                 SoundManager.Instance.PlayAudio("click");
                 break;
 
@@ -195,9 +193,7 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
     void ShowCar(int id, Car carInfo, bool next)
     {
         
-        GameObject o = ViewComponent.ShowCar( id, next);
-
-        playShare = o.GetComponent<PlayShare>();
+        playShare = ViewComponent.ShowCar( id, next).GetComponent<PlayShare>();
         ShowCarColor();
         ViewComponent.UpdateInfo( carInfo);
     }
@@ -647,10 +643,9 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
             // is over 24 once a full day has passed. Example: stored 10:30:00, now 11:05 the next
             // day gives true, and so does 09:00 two days later.
             int deltaHour = 24 * (newDay.Day - PlayerManager.Instance.player.Day) - PlayerManager.Instance.player.Hour;
-            int oldHour = newDay.Hour;
-            if (deltaHour + oldHour > 24)
+            if (deltaHour + newDay.Hour > 24)
                 return true;
-            if (deltaHour + oldHour == 24)
+            if (deltaHour + newDay.Hour == 24)
             {
                 if (newDay.Minute > PlayerManager.Instance.player.Minute)
                     return true;

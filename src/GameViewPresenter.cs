@@ -35,8 +35,7 @@ public class GameViewPresenter : ViewPresenterMono<GameViewPresenter, GameView> 
 
                 case ViewEvent.CameraChange:
                 // Only the true event switches the camera; the click sound plays either way.
-                bool b=(bool)o;
-                if(b)
+                if((bool)o)
                     GameMgr.Instance.SetCamera();
                 SoundManager.Instance.PlayAudio("click");
                 break;

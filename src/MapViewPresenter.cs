@@ -10,10 +10,6 @@ using System.Collections.Generic;
 /// </summary>
 public class MapViewPresenter : ViewPresenterMono<MapViewPresenter,MapView>
 {
-	public MapViewPresenter ()
-	{
-	}
-
 
     public override void ShowPanel()
     {

@@ -7,11 +7,6 @@ using UnityEngine.UI;
 public class MenuViewPresenter : ViewPresenterMono<MenuViewPresenter,MenuView>
 {
 
-	public MenuViewPresenter ()
-	{
-
-	}
-
     void Start()
     {
 

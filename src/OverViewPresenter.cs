@@ -12,10 +12,10 @@ public class OverViewPresenter : ViewPresenterMono<OverViewPresenter, OverView> 
             case ViewEvent.Next:
                 // Next goes to the scene named "Garage"; Restart reloads the active scene by name,
                 // which resets the race.
-                UnityEngine.SceneManagement.SceneManager.LoadScene("Garage");
+                SceneManager.LoadScene("Garage");
                 break;
             case ViewEvent.Restart:
-                UnityEngine.SceneManagement.SceneManager.LoadScene(SceneManager.GetActiveScene().name);
+                SceneManager.LoadScene(SceneManager.GetActiveScene().name);
                 break;
 
             case ViewEvent.Rank:

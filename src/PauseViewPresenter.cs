@@ -45,26 +45,22 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
                 ViewComponent.UpdateBulr(SetManager.Instance.Blur);
                 break;
             case ViewEvent.CameraChange:
-                int cameraType = (int)o;
-                SetManager.Instance.CameraType = cameraType;
+                SetManager.Instance.CameraType = (int)o;
                 // The choice is saved first, because SetCamera reads it back from SetManager.
                 SetCamera();
                 break;
             case ViewEvent.ControlChange:
-                int controlType = (int)o;
-                SetManager.Instance.ControlType = controlType;
+                SetManager.Instance.ControlType = (int)o;
                 SetController();
                 break;
             case ViewEvent.Set:
                 ViewComponent.ShowSet(SetManager.Instance.MusicVolume, SetManager.Instance.SoundVolume);
                 break;
             case ViewEvent.SoundVolueChange:
-                float soundVolume = (float)o;
-                SetManager.Instance.SoundVolume = soundVolume;
+                SetManager.Instance.SoundVolume = (float)o;
                 break;
             case ViewEvent.MusicVolueChange:
-                float musicVolume = (float)o;
-                SetManager.Instance.MusicVolume = musicVolume;
+                SetManager.Instance.MusicVolume = (float)o;
                 break;
             case ViewEvent.Game1:
                 GameManager.OpenDownload("com.example.moregame.one");

@@ -6,8 +6,7 @@ public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter
 		switch (ve)
 		{
 			case ViewEvent.Game3:
-				int index = (int)o;
-				OpenDownLoad(index);
+				OpenDownLoad((int)o);
 				break;
 		}
 	}

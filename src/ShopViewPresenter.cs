@@ -23,8 +23,7 @@ public class ShopViewPresenter : ViewPresenterMono<ShopViewPresenter, ShopView>
         switch (ve)
         {
             case ViewEvent.Shop:
-                int i = (int)o;
-                Shop(i);
+                Shop((int)o);
                 break;
             case ViewEvent.Back:
                 HidePanel();
@@ -34,7 +33,7 @@ public class ShopViewPresenter : ViewPresenterMono<ShopViewPresenter, ShopView>
     public void UpdateCoinsTickets()
     {
         ViewComponent.txtPlayerCoins.text = PlayerManager.Instance.player.Coins.ToString();
-        ViewComponent.txtPlayerTickets.text = PlayerManager.Instance.player.Tickets.ToString(); ;
+        ViewComponent.txtPlayerTickets.text = PlayerManager.Instance.player.Tickets.ToString();
     }
     private void Shop(int i)
     {

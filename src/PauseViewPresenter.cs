@@ -16,7 +16,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
             case ViewEvent.LoadScene:
                 // The LoadScene payload must be a boxed bool, or the cast throws
                 // InvalidCastException.
-                bool hasEnergy = (bool)o;
+                bool toGarage = (bool)o;
 
                 // Time.timeScale is global and survives scene loads, and Invoke("Load") runs on
                 // scaled time, so it must be 1 before leaving.
@@ -30,7 +30,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 				// comes back on.
 				GameMgr.Instance.playerCarControll.engineSoundOn.enabled = false;
 
-                LoadScene(hasEnergy);
+                LoadScene(toGarage);
                 break;
             case ViewEvent.Resume:
                 ResumeGame();
@@ -79,11 +79,11 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
         // scene load.
         SoundManager.Instance.PlayAudio("click");
     }
-    private void LoadScene(bool b)
+    private void LoadScene(bool toGarage)
     {
         // True goes straight to the Garage scene. False shows the loading overlay and an
         // interstitial, then reloads the current scene one second later.
-        if (b)
+        if (toGarage)
         {
             GameManager.ExitMenu();
             SceneManager.LoadScene("Garage");

@@ -1,6 +1,6 @@
 public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter, PopularizeView>
 {
-	private int tgcount = 0;
+	private int showCount = 0;
 	protected override void Execute(ViewEvent ve, object o)
 	{
 		switch (ve)
@@ -30,8 +30,8 @@ public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter
 	/// panel.
 	/// </summary>
 	public override void ShowPanel(){
-		tgcount ++;
-		if(tgcount > 3)
+		showCount ++;
+		if(showCount > 3)
 			return;
 		base.ShowPanel();
 	}

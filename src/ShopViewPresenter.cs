@@ -42,7 +42,7 @@ public class ShopViewPresenter : ViewPresenterMono<ShopViewPresenter, ShopView>
         switch (i)
         {
             case 0:
-                Shop0(5,2500);
+                TradeTicketsForCoins(5,2500);
                 break;
             case 1:
                 break;
@@ -51,7 +51,7 @@ public class ShopViewPresenter : ViewPresenterMono<ShopViewPresenter, ShopView>
             case 3:
                 break;
             case 4:
-                Shop0(50, 25000);
+                TradeTicketsForCoins(50, 25000);
                 break;
             case 5:
                 break;
@@ -65,15 +65,15 @@ public class ShopViewPresenter : ViewPresenterMono<ShopViewPresenter, ShopView>
                 break;
         }
     }
-    private void Shop0(int dia,int coin)
+    private void TradeTicketsForCoins(int tickets,int coins)
     {
         // Coins, the refreshed labels and the success tip follow only when GetTickets reports
         // success.
-        if (PlayerManager.Instance.GetTickets(dia))
+        if (PlayerManager.Instance.GetTickets(tickets))
         {
-            PlayerManager.Instance.AddCoins(coin);
+            PlayerManager.Instance.AddCoins(coins);
             UpdateCoinsTickets();
-            TipViewPresenter.Instance.UpdateTipMessage("Get Coins " + coin);
+            TipViewPresenter.Instance.UpdateTipMessage("Get Coins " + coins);
         }
         else
         {

@@ -627,8 +627,7 @@ public class CarsViewPresenter : ViewPresenterMono<CarsViewPresenter,CarsView>
 
     /// <summary>
     /// Returns true when a new sign-in is allowed. The year, month and day parts each count only if
-    /// they are greater; within the same year, a later month with an earlier stored... values are
-    /// compared field by field, not as a single time.
+    /// they are greater: the values are compared field by field, not as a single time.
     /// </summary>
     public bool CheckTime()
     {
